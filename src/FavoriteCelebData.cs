@@ -179,11 +179,10 @@ public class FavoritCelebData
 			
 			myFavoriteList.Clear();
 			
-			// Only one character is read back, so a state of 10 or more saves as "10" but reloads
-			// as "1".
-			myCurrentState = line.Substring(0, 1);
-			// Skips the state digit and its separator.
-			line = line.Remove(0,2);
+			// The state is read up to its "|", so a state of 10 or more reloads whole.
+			myCurrentState = line.Substring(0, line.IndexOf('|'));
+			// Skips the state and its separator.
+			line = line.Remove(0, myCurrentState.Length + 1);
 			while(line != string.Empty)
 			{
 				int cutPoint = 0;

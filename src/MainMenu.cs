@@ -181,9 +181,10 @@ public class MainMenu : MonoBehaviour {
 		if(GUI.Button(ScreenPositionRectangle(540.0f, 1338.0f, 390.0f, 245.0f), string.Empty, myButtonOK_Style)){
 			
 			// The hint text doubles as the field contents, so an untouched field matches these
-			// exact strings. Changing the text in InitiateApplication or ResetValues means
-			// changing it here too.
-			if(myInputText1 == "Enter first name..." || myInputText2 == "...and last name"){ //Om det är utfyllnadstext som är i rutan se till så att FalseFeedback visas
+			// strings; the first hint is 19 characters, so it is compared as the 18-character cap
+			// leaves it. Changing the text in InitiateApplication or ResetValues means changing it
+			// here too.
+			if(myInputText1 == "Enter first name.." || myInputText2 == "...and last name"){ //Om det är utfyllnadstext som är i rutan se till så att FalseFeedback visas
 				
 				myFalseInputFeedback_Active = true;
 				

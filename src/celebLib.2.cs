@@ -5,7 +5,7 @@ using UnityEngine;
 /// This holds the text pools for each score band and the scoring that picks among them. Band lists
 /// are named by their lower bound: 90 covers 90..99, 1 covers 1..9, and 100 and 0 are exact values.
 /// </summary>
-public class celebLib 
+public partial class celebLib 
 {
 	/// <summary>
 	/// This is instance state that persists across calls. It is set while scanning characters and
@@ -91,11 +91,6 @@ public class celebLib
 	List<string> my40step8 = new List<string>();
 	List<string> my30step8 = new List<string>();
 	List<string> my20step8 = new List<string>();
-
-	public celebLib()
-	{
-
-	}
 
 	/// <summary>
 	/// Call Init once before any Get method. The constructor leaves every list empty, and indexing

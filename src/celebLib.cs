@@ -4,7 +4,7 @@ using UnityEngine;
 /// Holds a fixed list of player names filled once when the object is built; MainMenu creates one
 /// instance as a field.
 /// </summary>
-public class celebLib {
+public partial class celebLib {
 	
 	
 	/// <summary>
