@@ -248,9 +248,11 @@ public class MainMenu : MonoBehaviour {
 						
 		}
 		
-		// Alpha drops by the frame time, so each fade lasts about one second. The state only moves
-		// on the frame after alpha goes below 0.
-		myAlphaValue_1 -= Time.deltaTime;
+		// OnGUI runs for several events a frame, so alpha drops by the frame time at the repaint
+		// alone and each fade lasts about one second. The state only moves on the frame after
+		// alpha goes below 0.
+		if(Event.current.type == EventType.Repaint)
+			myAlphaValue_1 -= Time.deltaTime;
 		
 		ChangeAlphaValue(myAlphaValue_1);
 		
@@ -265,7 +267,8 @@ public class MainMenu : MonoBehaviour {
 						
 		}
 		
-		myAlphaValue_1 += Time.deltaTime;
+		if(Event.current.type == EventType.Repaint)
+			myAlphaValue_1 += Time.deltaTime;
 		
 		ChangeAlphaValue(myAlphaValue_1);
 		
@@ -283,7 +286,8 @@ public class MainMenu : MonoBehaviour {
 						
 		}
 		
-		myAlphaValue_1 -= Time.deltaTime;
+		if(Event.current.type == EventType.Repaint)
+			myAlphaValue_1 -= Time.deltaTime;
 		
 		ChangeAlphaValue(myAlphaValue_1);
 		
@@ -298,7 +302,8 @@ public class MainMenu : MonoBehaviour {
 						
 		}
 		
-		myAlphaValue_1 += Time.deltaTime;
+		if(Event.current.type == EventType.Repaint)
+			myAlphaValue_1 += Time.deltaTime;
 		
 		ChangeAlphaValue(myAlphaValue_1);
 		

@@ -601,7 +601,7 @@ public partial class celebLib
 		// This is a random base from 0 to 99, so the same name scores differently on each call.
 		int myCorrection = UnityEngine.Random.Range(0, 100);
 		
-		if (UnityEngine.Random.Range(0, 1) == 0)
+		if (UnityEngine.Random.Range(0, 2) == 0)
 		{
 			myCorrection += myHalfTotalProcent;
 		}
@@ -780,51 +780,51 @@ public partial class celebLib
 	{
 		if (aProcentValue == 100)
 		{
-			return my100step1[UnityEngine.Random.Range(0, my100step1.Count - 1)];
+			return my100step1[UnityEngine.Random.Range(0, my100step1.Count)];
 		}
 		else if (aProcentValue <= 99 && aProcentValue >= 90)
 		{
-			return my90step1[UnityEngine.Random.Range(0, my90step1.Count - 1)];
+			return my90step1[UnityEngine.Random.Range(0, my90step1.Count)];
 		}
 		else if (aProcentValue <= 89 && aProcentValue >= 80)
 		{
-			return my80step1[UnityEngine.Random.Range(0, my80step1.Count - 1)];
+			return my80step1[UnityEngine.Random.Range(0, my80step1.Count)];
 		}
 		else if (aProcentValue <= 79 && aProcentValue >= 70)
 		{
-			return my70step1[UnityEngine.Random.Range(0, my70step1.Count - 1)];
+			return my70step1[UnityEngine.Random.Range(0, my70step1.Count)];
 		}
 		else if (aProcentValue <= 69 && aProcentValue >= 60)
 		{
-			return my60step1[UnityEngine.Random.Range(0, my60step1.Count - 1)];
+			return my60step1[UnityEngine.Random.Range(0, my60step1.Count)];
 		}
 		else if (aProcentValue <= 59 && aProcentValue >= 50)
 		{
-			return my50step1[UnityEngine.Random.Range(0, my50step1.Count - 1)];
+			return my50step1[UnityEngine.Random.Range(0, my50step1.Count)];
 		}
 		else if (aProcentValue <= 49 && aProcentValue >= 40)
 		{
-			return my40step1[UnityEngine.Random.Range(0, my40step1.Count - 1)];
+			return my40step1[UnityEngine.Random.Range(0, my40step1.Count)];
 		}
 		else if (aProcentValue <= 39 && aProcentValue >= 30)
 		{
-			return my30step1[UnityEngine.Random.Range(0, my30step1.Count - 1)];
+			return my30step1[UnityEngine.Random.Range(0, my30step1.Count)];
 		}
 		else if (aProcentValue <= 29 && aProcentValue >= 20)
 		{
-			return my20step1[UnityEngine.Random.Range(0, my20step1.Count - 1)];
+			return my20step1[UnityEngine.Random.Range(0, my20step1.Count)];
 		}
 		else if (aProcentValue <= 19 && aProcentValue >= 10)
 		{
-			return my10step1[UnityEngine.Random.Range(0, my10step1.Count - 1)];
+			return my10step1[UnityEngine.Random.Range(0, my10step1.Count)];
 		}
 		else if (aProcentValue <= 9 && aProcentValue >= 1)
 		{
-			return my1step1[UnityEngine.Random.Range(0, my1step1.Count - 1)];
+			return my1step1[UnityEngine.Random.Range(0, my1step1.Count)];
 		}
 		else if (aProcentValue == 0)
 		{
-			return my0step1[UnityEngine.Random.Range(0, my0step1.Count - 1)];
+			return my0step1[UnityEngine.Random.Range(0, my0step1.Count)];
 		}
 
 		return "Error";
@@ -840,51 +840,51 @@ public partial class celebLib
 
 		if (aProcentValue == 100)
 		{
-			myResult += my100step2[UnityEngine.Random.Range(0, my100step2.Count - 1)];
+			myResult += my100step2[UnityEngine.Random.Range(0, my100step2.Count)];
 		}
 		if (aProcentValue <= 99 && aProcentValue >= 90)
 		{
-			myResult += my90step2[UnityEngine.Random.Range(0, my90step2.Count - 1)];
+			myResult += my90step2[UnityEngine.Random.Range(0, my90step2.Count)];
 		}
 		if (aProcentValue <= 89 && aProcentValue >= 80)
 		{
-			myResult += my80step2[UnityEngine.Random.Range(0, my80step2.Count - 1)];
+			myResult += my80step2[UnityEngine.Random.Range(0, my80step2.Count)];
 		}
 		if (aProcentValue <= 79 && aProcentValue >= 70)
 		{
-			myResult += my70step2[UnityEngine.Random.Range(0, my70step2.Count - 1)];
+			myResult += my70step2[UnityEngine.Random.Range(0, my70step2.Count)];
 		}
 		if (aProcentValue <= 69 && aProcentValue >= 60)
 		{
-			myResult += my60step2[UnityEngine.Random.Range(0, my60step2.Count - 1)];
+			myResult += my60step2[UnityEngine.Random.Range(0, my60step2.Count)];
 		}
 		if (aProcentValue <= 59 && aProcentValue >= 50)
 		{
-			myResult += my50step2[UnityEngine.Random.Range(0, my50step2.Count - 1)];
+			myResult += my50step2[UnityEngine.Random.Range(0, my50step2.Count)];
 		}
 		if (aProcentValue <= 49 && aProcentValue >= 40)
 		{
-			myResult += my40step2[UnityEngine.Random.Range(0, my40step2.Count - 1)];
+			myResult += my40step2[UnityEngine.Random.Range(0, my40step2.Count)];
 		}
 		if (aProcentValue <= 39 && aProcentValue >= 30)
 		{
-			myResult += my30step2[UnityEngine.Random.Range(0, my30step2.Count - 1)];
+			myResult += my30step2[UnityEngine.Random.Range(0, my30step2.Count)];
 		}
 		if (aProcentValue <= 29 && aProcentValue >= 20)
 		{
-			myResult += my20step2[UnityEngine.Random.Range(0, my20step2.Count - 1)];
+			myResult += my20step2[UnityEngine.Random.Range(0, my20step2.Count)];
 		}
 		if (aProcentValue <= 19 && aProcentValue >= 10)
 		{
-			myResult += my10step2[UnityEngine.Random.Range(0, my10step2.Count - 1)];
+			myResult += my10step2[UnityEngine.Random.Range(0, my10step2.Count)];
 		}
 		if (aProcentValue <= 9 && aProcentValue >= 1)
 		{
-			myResult += my1step2[UnityEngine.Random.Range(0, my1step2.Count - 1)];
+			myResult += my1step2[UnityEngine.Random.Range(0, my1step2.Count)];
 		}
 		if (aProcentValue == 0)
 		{
-			myResult += my0step2[UnityEngine.Random.Range(0, my0step2.Count - 1)];
+			myResult += my0step2[UnityEngine.Random.Range(0, my0step2.Count)];
 		}
 
 		// The band 1..9 ends here with ". " as the final text, because it has no step 3 text and
@@ -895,39 +895,39 @@ public partial class celebLib
 		// empty string are therefore never read by this method.
 		if (aProcentValue <= 99 && aProcentValue >= 90)
 		{
-			myResult += my90step3[UnityEngine.Random.Range(0, my90step3.Count - 1)];
+			myResult += my90step3[UnityEngine.Random.Range(0, my90step3.Count)];
 		}
 		if (aProcentValue <= 89 && aProcentValue >= 80)
 		{
-			myResult += my80step3[UnityEngine.Random.Range(0, my80step3.Count - 1)];
+			myResult += my80step3[UnityEngine.Random.Range(0, my80step3.Count)];
 		}
 		if (aProcentValue <= 79 && aProcentValue >= 70)
 		{
-			myResult += my70step3[UnityEngine.Random.Range(0, my70step3.Count - 1)];
+			myResult += my70step3[UnityEngine.Random.Range(0, my70step3.Count)];
 		}
 		if (aProcentValue <= 69 && aProcentValue >= 60)
 		{
-			myResult += my60step3[UnityEngine.Random.Range(0, my60step3.Count - 1)];
+			myResult += my60step3[UnityEngine.Random.Range(0, my60step3.Count)];
 		}
 		if (aProcentValue <= 59 && aProcentValue >= 50)
 		{
-			myResult += my50step3[UnityEngine.Random.Range(0, my50step3.Count - 1)];
+			myResult += my50step3[UnityEngine.Random.Range(0, my50step3.Count)];
 		}
 		if (aProcentValue <= 49 && aProcentValue >= 40)
 		{
-			myResult += my40step3[UnityEngine.Random.Range(0, my40step3.Count - 1)];
+			myResult += my40step3[UnityEngine.Random.Range(0, my40step3.Count)];
 		}
 		if (aProcentValue <= 39 && aProcentValue >= 30)
 		{
-			myResult += my30step3[UnityEngine.Random.Range(0, my30step3.Count - 1)];
+			myResult += my30step3[UnityEngine.Random.Range(0, my30step3.Count)];
 		}
 		if (aProcentValue <= 29 && aProcentValue >= 20)
 		{
-			myResult += my20step3[UnityEngine.Random.Range(0, my20step3.Count - 1)];
+			myResult += my20step3[UnityEngine.Random.Range(0, my20step3.Count)];
 		}
 		if (aProcentValue <= 19 && aProcentValue >= 10)
 		{
-			myResult += my10step3[UnityEngine.Random.Range(0, my10step3.Count - 1)];
+			myResult += my10step3[UnityEngine.Random.Range(0, my10step3.Count)];
 		}
 
 		// The old-age sentence appears only for 20..99, so 100 skips straight to the kids
@@ -937,11 +937,11 @@ public partial class celebLib
 			// The leading ". " closes the step 3 sentence, whose entries for 20..99 carry no
 			// period of their own.
 			myResult += ". If you grow old together ";
-			myResult += myStep4[UnityEngine.Random.Range(0, myStep4.Count - 1)];
+			myResult += myStep4[UnityEngine.Random.Range(0, myStep4.Count)];
 			myResult += " " + aName1 + " will be ";
-			myResult += myStep5[UnityEngine.Random.Range(0, myStep5.Count - 1)];
+			myResult += myStep5[UnityEngine.Random.Range(0, myStep5.Count)];
 			myResult += " and " + aName2 + " will be ";
-			myResult += myStep5[UnityEngine.Random.Range(0, myStep5.Count - 1)];
+			myResult += myStep5[UnityEngine.Random.Range(0, myStep5.Count)];
 			myResult += ".";
 		}
 
@@ -953,39 +953,39 @@ public partial class celebLib
 			
 			if (aProcentValue == 100)
 			{
-				myResult += my100step6[UnityEngine.Random.Range(0, my100step6.Count - 1)];
+				myResult += my100step6[UnityEngine.Random.Range(0, my100step6.Count)];
 			}
 			if (aProcentValue <= 99 && aProcentValue >= 90)
 			{
-				myResult += my90step6[UnityEngine.Random.Range(0, my90step6.Count - 1)];
+				myResult += my90step6[UnityEngine.Random.Range(0, my90step6.Count)];
 			}
 			if (aProcentValue <= 89 && aProcentValue >= 80)
 			{
-				myResult += my80step6[UnityEngine.Random.Range(0, my80step6.Count - 1)];
+				myResult += my80step6[UnityEngine.Random.Range(0, my80step6.Count)];
 			}
 			if (aProcentValue <= 79 && aProcentValue >= 70)
 			{
-				myResult += my70step6[UnityEngine.Random.Range(0, my70step6.Count - 1)];
+				myResult += my70step6[UnityEngine.Random.Range(0, my70step6.Count)];
 			}
 			if (aProcentValue <= 69 && aProcentValue >= 60)
 			{
-				myResult += my60step6[UnityEngine.Random.Range(0, my60step6.Count - 1)];
+				myResult += my60step6[UnityEngine.Random.Range(0, my60step6.Count)];
 			}
 			if (aProcentValue <= 59 && aProcentValue >= 50)
 			{
-				myResult += my50step6[UnityEngine.Random.Range(0, my50step6.Count - 1)];
+				myResult += my50step6[UnityEngine.Random.Range(0, my50step6.Count)];
 			}
 			if (aProcentValue <= 49 && aProcentValue >= 40)
 			{
-				myResult += my40step6[UnityEngine.Random.Range(0, my40step6.Count - 1)];
+				myResult += my40step6[UnityEngine.Random.Range(0, my40step6.Count)];
 			}
 			if (aProcentValue <= 39 && aProcentValue >= 30)
 			{
-				myResult += my30step6[UnityEngine.Random.Range(0, my30step6.Count - 1)];
+				myResult += my30step6[UnityEngine.Random.Range(0, my30step6.Count)];
 			}
 			if (aProcentValue <= 29 && aProcentValue >= 20)
 			{
-				myResult += my20step6[UnityEngine.Random.Range(0, my20step6.Count - 1)];
+				myResult += my20step6[UnityEngine.Random.Range(0, my20step6.Count)];
 			}
 
 			// The count and the noun are drawn separately, so "one or more" can pair with any noun
@@ -994,39 +994,39 @@ public partial class celebLib
 
 			if (aProcentValue == 100)
 			{
-				myResult += my100step7[UnityEngine.Random.Range(0, my100step7.Count - 1)];
+				myResult += my100step7[UnityEngine.Random.Range(0, my100step7.Count)];
 			}
 			if (aProcentValue <= 99 && aProcentValue >= 90)
 			{
-				myResult += my90step7[UnityEngine.Random.Range(0, my90step7.Count - 1)];
+				myResult += my90step7[UnityEngine.Random.Range(0, my90step7.Count)];
 			}
 			if (aProcentValue <= 89 && aProcentValue >= 80)
 			{
-				myResult += my80step7[UnityEngine.Random.Range(0, my80step7.Count - 1)];
+				myResult += my80step7[UnityEngine.Random.Range(0, my80step7.Count)];
 			}
 			if (aProcentValue <= 79 && aProcentValue >= 70)
 			{
-				myResult += my70step7[UnityEngine.Random.Range(0, my70step7.Count - 1)];
+				myResult += my70step7[UnityEngine.Random.Range(0, my70step7.Count)];
 			}
 			if (aProcentValue <= 69 && aProcentValue >= 60)
 			{
-				myResult += my60step7[UnityEngine.Random.Range(0, my60step7.Count - 1)];
+				myResult += my60step7[UnityEngine.Random.Range(0, my60step7.Count)];
 			}
 			if (aProcentValue <= 59 && aProcentValue >= 50)
 			{
-				myResult += my50step7[UnityEngine.Random.Range(0, my50step7.Count - 1)];
+				myResult += my50step7[UnityEngine.Random.Range(0, my50step7.Count)];
 			}
 			if (aProcentValue <= 49 && aProcentValue >= 40)
 			{
-				myResult += my40step7[UnityEngine.Random.Range(0, my40step7.Count - 1)];
+				myResult += my40step7[UnityEngine.Random.Range(0, my40step7.Count)];
 			}
 			if (aProcentValue <= 39 && aProcentValue >= 30)
 			{
-				myResult += my30step7[UnityEngine.Random.Range(0, my30step7.Count - 1)];
+				myResult += my30step7[UnityEngine.Random.Range(0, my30step7.Count)];
 			}
 			if (aProcentValue <= 29 && aProcentValue >= 20)
 			{
-				myResult += my20step7[UnityEngine.Random.Range(0, my20step7.Count - 1)];
+				myResult += my20step7[UnityEngine.Random.Range(0, my20step7.Count)];
 			}
 
 
@@ -1036,39 +1036,39 @@ public partial class celebLib
 
 			if (aProcentValue == 100)
 			{
-				myResult += my100step8[UnityEngine.Random.Range(0, my100step8.Count - 1)];
+				myResult += my100step8[UnityEngine.Random.Range(0, my100step8.Count)];
 			}
 			if (aProcentValue <= 99 && aProcentValue >= 90)
 			{
-				myResult += my90step8[UnityEngine.Random.Range(0, my90step8.Count - 1)];
+				myResult += my90step8[UnityEngine.Random.Range(0, my90step8.Count)];
 			}
 			if (aProcentValue <= 89 && aProcentValue >= 80)
 			{
-				myResult += my80step8[UnityEngine.Random.Range(0, my80step8.Count - 1)];
+				myResult += my80step8[UnityEngine.Random.Range(0, my80step8.Count)];
 			}
 			if (aProcentValue <= 79 && aProcentValue >= 70)
 			{
-				myResult += my70step8[UnityEngine.Random.Range(0, my70step8.Count - 1)];
+				myResult += my70step8[UnityEngine.Random.Range(0, my70step8.Count)];
 			}
 			if (aProcentValue <= 69 && aProcentValue >= 60)
 			{
-				myResult += my60step8[UnityEngine.Random.Range(0, my60step8.Count - 1)];
+				myResult += my60step8[UnityEngine.Random.Range(0, my60step8.Count)];
 			}
 			if (aProcentValue <= 59 && aProcentValue >= 50)
 			{
-				myResult += my50step8[UnityEngine.Random.Range(0, my50step8.Count - 1)];
+				myResult += my50step8[UnityEngine.Random.Range(0, my50step8.Count)];
 			}
 			if (aProcentValue <= 49 && aProcentValue >= 40)
 			{
-				myResult += my40step8[UnityEngine.Random.Range(0, my40step8.Count - 1)];
+				myResult += my40step8[UnityEngine.Random.Range(0, my40step8.Count)];
 			}
 			if (aProcentValue <= 39 && aProcentValue >= 30)
 			{
-				myResult += my30step8[UnityEngine.Random.Range(0, my30step8.Count - 1)];
+				myResult += my30step8[UnityEngine.Random.Range(0, my30step8.Count)];
 			}
 			if (aProcentValue <= 29 && aProcentValue >= 20)
 			{
-				myResult += my20step8[UnityEngine.Random.Range(0, my20step8.Count - 1)];
+				myResult += my20step8[UnityEngine.Random.Range(0, my20step8.Count)];
 			}
 
 			myResult += ".";

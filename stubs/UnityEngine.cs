@@ -194,6 +194,18 @@ namespace UnityEngine
 		}
 	}
 
+	public enum EventType
+	{
+		Repaint
+	}
+
+	// The player calls OnGUI once a frame, so the event being handled is always that frame's repaint.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUI
 	{
 		public static Color color = new Color(1.0f, 1.0f, 1.0f, 1.0f);

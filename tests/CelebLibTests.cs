@@ -17,6 +17,16 @@ public class CelebLibTests
 			int tempScore = myCelebs.FinalProcentValue("Anna Berg", "Zlatan");
 			Assert.InRange(tempScore, 1, 100);
 		}
+
+		// Half the time a name's odd letters are taken off its random base, which a long name
+		// pushes under the floor of 1.
+		int tempFloored = 0;
+		for (int i = 0; i < 300; i++)
+		{
+			if (myCelebs.ProcentValue("ZZZZZZZZZZZZZZZZ") == 1)
+				tempFloored++;
+		}
+		Assert.InRange(tempFloored, 50, 300);
 	}
 
 	[Fact]
@@ -33,6 +43,10 @@ public class CelebLibTests
 		string[] tempZeroWords = { "Bummer", "Forget it", "Mismatch", "No!", "Split up!" };
 
 		Assert.Contains(myCelebs.GetString_On_Step1(95), tempNinetiesWords);
+		System.Collections.Generic.HashSet<string> tempSeen = new System.Collections.Generic.HashSet<string>();
+		for (int i = 0; i < 300; i++)
+			tempSeen.Add(myCelebs.GetString_On_Step1(95));
+		Assert.Equal(tempNinetiesWords.Length, tempSeen.Count);
 		Assert.Contains(myCelebs.GetString_On_Step1(0), tempZeroWords);
 		Assert.Equal("Error", myCelebs.GetString_On_Step1(101));
 		Assert.Equal("Error", myCelebs.GetString_On_Step1(-1));
