@@ -51,19 +51,19 @@ public class FavoritCelebData
 		{
 			if(myFavoriteList[i].myName == aName)
 			{
-				string tempTesting = myFavoriteList[i].myProcentValue;
+				string tempSavedProcent = myFavoriteList[i].myProcentValue;
 				// Drops the trailing "%" so "85%" parses as 85; a value without a digit before it
 				// throws.
-				tempTesting = tempTesting.Remove((tempTesting.Length-1), 1);
+				tempSavedProcent = tempSavedProcent.Remove((tempSavedProcent.Length-1), 1);
 				
-				string tempTesting2 = aProcent;
-				tempTesting2 = tempTesting2.Remove((tempTesting2.Length-1), 1);
+				string tempNewProcent = aProcent;
+				tempNewProcent = tempNewProcent.Remove((tempNewProcent.Length-1), 1);
 				
-				int test1 = int.Parse(tempTesting);
-				int test2 = int.Parse(tempTesting2);
+				int tempSavedValue = int.Parse(tempSavedProcent);
+				int tempNewValue = int.Parse(tempNewProcent);
 				
 				// Keeps only the higher score for a name; an equal or lower one is ignored.
-				if(test1 < test2)
+				if(tempSavedValue < tempNewValue)
 				{
 					myFavoriteList[i].myProcentValue = aProcent;
 				}
