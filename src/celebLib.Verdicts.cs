@@ -568,9 +568,7 @@ public partial class celebLib
 		// The two parts sum to 2..200, and one correction maps that range to 1..100. For example,
 		// 70+55=125 gives 25, and 100+100=200 gives 100. This result is never 0, so the 0 band is
 		// reached only when a caller passes 0 directly.
-		int myFinalProcentValue = ProcentValueCorrection(myProcentValue1 + myProcentValue2);
-
-		return myFinalProcentValue;
+		return ProcentValueCorrection(myProcentValue1 + myProcentValue2);
 	}
 
 	/// <summary>
@@ -583,15 +581,15 @@ public partial class celebLib
 		int myHalfTotal = 0;
 
 		// The loop advances two characters per pass. Even-index characters go into myTotal, and
-		// odd-index characters go into myHalfTotal through the eI+1 check, so the last character
+		// odd-index characters go into myHalfTotal through the i+1 check, so the last character
 		// of an odd-length name never feeds myHalfTotal.
-		for(int eI = 0; eI < aName.Length; eI++, eI++)
+		for(int i = 0; i < aName.Length; i += 2)
 		{
-			myTotal += GetCharValue(aName[eI]);
+			myTotal += GetCharValue(aName[i]);
 
-			if (eI+1 < aName.Length)
+			if (i+1 < aName.Length)
 			{
-				myHalfTotal += GetCharValue(aName[eI+1]);
+				myHalfTotal += GetCharValue(aName[i+1]);
 			}
 		}
 
@@ -635,9 +633,7 @@ public partial class celebLib
 			myCorrection = 1;
 		}
 
-		int myProcentValue = myCorrection;
-
-		return myProcentValue;
+		return myCorrection;
 	}
 	
 	/// <summary>
