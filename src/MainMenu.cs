@@ -130,7 +130,7 @@ public class MainMenu : MonoBehaviour {
 		
 		if(myViewState == 4){ //Span från ResultView till StartView
 			
-			FadeResulttMenuDown();
+			FadeResultMenuDown();
 			ResultView();
 			ChangeAlphaValue(1.0f);
 			
@@ -274,7 +274,7 @@ public class MainMenu : MonoBehaviour {
 		
 	}
 	
-	private void FadeResulttMenuDown(){
+	private void FadeResultMenuDown(){
 		
 		if(myAlphaValue_1 < 0.0f){
 			
